@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -8,6 +9,7 @@ using Org.BouncyCastle.Asn1.Pkcs;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
@@ -106,7 +108,7 @@ namespace CertificateGeneratorCore
 		/// <summary>
 		/// OID расширенного использования ключа: проверка подлинности клиента, защищенная почта и полномочия на торговых площадках
 		/// </summary>
-		public static List<string> GetExtendedKeyUsages(CertificateParams certificateParams)
+		private static List<string> GetExtendedKeyUsages(CertificateParams certificateParams)
 		{
 			var usages = new List<string> { "1.3.6.1.5.5.7.3.2", "1.3.6.1.5.5.7.3.4" };
 			if (!certificateParams.IsUseOnFederalTrading)
@@ -128,8 +130,7 @@ namespace CertificateGeneratorCore
 		/// </summary>
 		public static void CreateRSACertificate(CertificateParams certificateParams)
 		{
-			var key = CreateKey();
-			var keyPair = DotNetUtilities.GetRsaKeyPair(key);
+			var keyPair = CreateKey();
 			var name = CreateDN(certificateParams);
 			var generator = new X509V3CertificateGenerator();
 			generator.SetSerialNumber(BigInteger.ValueOf(DateTime.UtcNow.Ticks));
@@ -141,9 +142,8 @@ namespace CertificateGeneratorCore
 			var extensions = CreateExtensions(certificateParams);
 			foreach (DerObjectIdentifier oid in extensions.ExtensionOids)
 				generator.AddExtension(oid, extensions.GetExtension(oid).IsCritical, extensions.GetExtension(oid).GetParsedValue());
-			var certificate = new X509Certificate2(generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", keyPair.Private)).GetEncoded());
-			certificate.PrivateKey = key;
-			AddToStore(certificate, StoreName.My);
+			var certificate = generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", keyPair.Private));
+			AddToStore(WithPrivateKey(certificate, keyPair.Private), StoreName.My);
 		}
 
 		/// <summary>
@@ -151,28 +151,32 @@ namespace CertificateGeneratorCore
 		/// </summary>
 		public static string CreateRequestVista(X509Name dn, CertificateParams certificateParams)
 		{
-			var keyPair = DotNetUtilities.GetRsaKeyPair(CreateKey());
+			var keyPair = CreateKey();
 			var extensionRequest = new AttributePkcs(PkcsObjectIdentifiers.Pkcs9AtExtensionRequest, new DerSet(CreateExtensions(certificateParams)));
 			var request = new Pkcs10CertificationRequest("SHA256WITHRSA", dn, keyPair.Public, new DerSet(extensionRequest), keyPair.Private);
 			return Convert.ToBase64String(request.GetEncoded());
 		}
 
 		/// <summary>
-		/// устанавливает выданный центром сертификат (base64) в личное хранилище пользователя вместе с его закрытым ключом
+		/// устанавливает выданный центром сертификат (base64) в личное хранилище пользователя вместе с ключом запроса
 		/// </summary>
 		public static void InstallCertificate(string base64)
 		{
-			var certificate = new X509Certificate2(Convert.FromBase64String(base64));
-			var cspParams = new CspParameters { KeyContainerName = KeyContainerName(certificate.GetPublicKey()), Flags = CspProviderFlags.UseExistingKey };
+			var certificate = new X509CertificateParser().ReadCertificate(Convert.FromBase64String(base64));
+			RSACryptoServiceProvider key = null;
 			try
 			{
-				certificate.PrivateKey = new RSACryptoServiceProvider(cspParams);
+				key = new RSACryptoServiceProvider(new CspParameters
+				{
+					KeyContainerName = KeyContainerName((RsaKeyParameters)certificate.GetPublicKey()),
+					Flags = CspProviderFlags.UseExistingKey
+				});
 			}
 			catch (CryptographicException)
 			{
 				// ключ запроса создан не здесь: сертификат устанавливается без закрытого ключа
 			}
-			AddToStore(certificate, StoreName.My);
+			AddToStore(key != null ? WithPrivateKey(certificate, DotNetUtilities.GetRsaKeyPair(key).Private) : new X509Certificate2(certificate.GetEncoded()), StoreName.My);
 		}
 
 		internal static void AddToStore(X509Certificate2 certificate, StoreName storeName)
@@ -192,7 +196,7 @@ namespace CertificateGeneratorCore
 		/// <summary>
 		/// новый ключ RSA 2048 в сохраняемом контейнере, названном по открытому ключу, чтобы InstallCertificate нашел его
 		/// </summary>
-		private static RSACryptoServiceProvider CreateKey()
+		private static AsymmetricCipherKeyPair CreateKey()
 		{
 			RSAParameters parameters;
 			using (var rsa = new RSACryptoServiceProvider(2048))
@@ -200,27 +204,44 @@ namespace CertificateGeneratorCore
 				rsa.PersistKeyInCsp = false;
 				parameters = rsa.ExportParameters(true);
 			}
-			var publicKey = new RsaPublicKeyStructure(new BigInteger(1, parameters.Modulus), new BigInteger(1, parameters.Exponent)).GetDerEncoded();
-			var key = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = KeyContainerName(publicKey) });
-			key.ImportParameters(parameters);
-			// Mono сохраняет ключ в контейнер, когда PersistKeyInCsp включается после импорта
-			key.PersistKeyInCsp = true;
-			return key;
+			var keyPair = DotNetUtilities.GetRsaKeyPair(parameters);
+			using (var key = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = KeyContainerName((RsaKeyParameters)keyPair.Public) }))
+			{
+				key.ImportParameters(parameters);
+				// Mono сохраняет ключ в контейнер, когда PersistKeyInCsp включается после импорта
+				key.PersistKeyInCsp = true;
+			}
+			return keyPair;
 		}
 
-		private static string KeyContainerName(byte[] publicKey)
+		private static string KeyContainerName(RsaKeyParameters publicKey)
 		{
 			using (var sha1 = SHA1.Create())
-				return "CertificateGenerator-" + BitConverter.ToString(sha1.ComputeHash(publicKey)).Replace("-", "");
+				return "CertificateGenerator-" + BitConverter.ToString(sha1.ComputeHash(publicKey.Modulus.ToByteArrayUnsigned())).Replace("-", "");
+		}
+
+		/// <summary>
+		/// сертификат с закрытым ключом через PKCS#12: Mono не дает задать X509Certificate2.PrivateKey
+		/// </summary>
+		private static X509Certificate2 WithPrivateKey(Org.BouncyCastle.X509.X509Certificate certificate, AsymmetricKeyParameter privateKey)
+		{
+			const string password = "CertificateGenerator";
+			var pkcs12 = new Pkcs12StoreBuilder().Build();
+			pkcs12.SetKeyEntry("key", new AsymmetricKeyEntry(privateKey), new[] { new X509CertificateEntry(certificate) });
+			using (var stream = new MemoryStream())
+			{
+				pkcs12.Save(stream, password.ToCharArray(), new SecureRandom());
+				return new X509Certificate2(stream.ToArray(), password, X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.UserKeySet);
+			}
 		}
 
 		private static X509Extensions CreateExtensions(CertificateParams certificateParams)
 		{
-			var usages = GetExtendedKeyUsages(certificateParams).Select(oid => (KeyPurposeID)KeyPurposeID.GetInstance(new DerObjectIdentifier(oid)));
+			var usages = GetExtendedKeyUsages(certificateParams).Select(oid => new DerObjectIdentifier(oid));
 			return new X509Extensions(new Dictionary<DerObjectIdentifier, X509Extension>
 			{
 				{ X509Extensions.KeyUsage, new X509Extension(true, new DerOctetString(new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation | KeyUsage.KeyEncipherment))) },
-				{ X509Extensions.ExtendedKeyUsage, new X509Extension(false, new DerOctetString(new ExtendedKeyUsage(usages.ToArray()))) },
+				{ X509Extensions.ExtendedKeyUsage, new X509Extension(false, new DerOctetString(new ExtendedKeyUsage(usages))) },
 			});
 		}
 
