@@ -31,7 +31,7 @@ namespace CertificateGenerator
 			this.btnGenerate = new System.Windows.Forms.Button();
 			this.tbSurname = new System.Windows.Forms.TextBox();
 			this.label1 = new System.Windows.Forms.Label();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnHelp = new System.Windows.Forms.Button();
 			this.gbCustomData = new System.Windows.Forms.GroupBox();
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
 			this.cbEmailCheck = new System.Windows.Forms.CheckBox();
@@ -137,16 +137,16 @@ namespace CertificateGenerator
 			this.label1.TabIndex = 2;
 			this.label1.Text = "Фамилия";
 			// 
-			// button1
+			// btnHelp
 			// 
-			this.button1.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-			this.button1.Location = new System.Drawing.Point(464, 732);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(112, 35);
-			this.button1.TabIndex = 3;
-			this.button1.Text = "Help";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.btnHelp.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+			this.btnHelp.Location = new System.Drawing.Point(464, 732);
+			this.btnHelp.Name = "btnHelp";
+			this.btnHelp.Size = new System.Drawing.Size(112, 35);
+			this.btnHelp.TabIndex = 3;
+			this.btnHelp.Text = "Help";
+			this.btnHelp.UseVisualStyleBackColor = true;
+			this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
 			// 
 			// gbCustomData
 			// 
@@ -927,7 +927,7 @@ namespace CertificateGenerator
 			this.Controls.Add(this.cbGoszakaz);
 			this.Controls.Add(this.cbUseCustomData);
 			this.Controls.Add(this.gbCustomData);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.btnHelp);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.tbSurname);
 			this.Controls.Add(this.btnGenerate);
@@ -956,7 +956,7 @@ namespace CertificateGenerator
 		private System.Windows.Forms.Button btnGenerate;
 		private System.Windows.Forms.TextBox tbSurname;
 		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button btnHelp;
 		private System.Windows.Forms.GroupBox gbCustomData;
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
 		private System.Windows.Forms.CheckBox cbUseCustomData;

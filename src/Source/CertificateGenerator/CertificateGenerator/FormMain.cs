@@ -60,7 +60,7 @@ namespace CertificateGenerator
 			txtSnils.Text = CertificateParams.Snils;
 		}
 
-		protected void ToogleControls(bool isBlock)
+		protected void ToggleControls(bool isBlock)
 		{
 			if (isBlock)
 			{
@@ -79,7 +79,7 @@ namespace CertificateGenerator
 			string errorMessage = null;
 			try
 			{
-				ToogleControls(true);
+				ToggleControls(true);
 				// обновляем интерфейс
 				Refresh();
 				Update();
@@ -134,17 +134,16 @@ namespace CertificateGenerator
 						var agent = new WebPageCAAgent();
 						if (cbInstallRootCertificate.Checked)
 							agent.InstallRootCert();
-						var dn = CertificateRequestHelper.CreateRequestVista(CertificateRequestHelper.CreateDN(CertificateParams), CertificateParams);
-						var coutn = agent.RequestCertificate(dn);
-						var newBase64 = Convert.ToBase64String(coutn);
-						CertificateRequestHelper.InstallCertificate(newBase64);
+						var request = CertificateRequestHelper.CreateRequestVista(CertificateRequestHelper.CreateDN(CertificateParams), CertificateParams);
+						var certificate = agent.RequestCertificate(request);
+						CertificateRequestHelper.InstallCertificate(Convert.ToBase64String(certificate));
 					}
 					MessageBox.Show(this, "Генерация успешно завершена.");
 				}
 				else
 				{
 					MessageBox.Show(this, errorMessage, "Ошибка");
-					ToogleControls(false);
+					ToggleControls(false);
 				}
 			}
 			catch(Exception ex)
@@ -153,11 +152,11 @@ namespace CertificateGenerator
 			}
 			finally
 			{
-				ToogleControls(false);
+				ToggleControls(false);
 			}
 		}
 
-		void button1_Click(object sender, System.EventArgs e)
+		void btnHelp_Click(object sender, System.EventArgs e)
 		{
 			MessageBox.Show(this, string.Format("Вся необходимая информация - тут {0}\n", "http://wiki.example:8090/pages/viewpage.action?pageId=17565542"));
 		}
